@@ -1,5 +1,6 @@
 using System;
 using System.Windows.Forms;
+using static NativeUtilities;
 
 namespace SARobotDrv
 {
@@ -274,6 +275,19 @@ namespace SARobotDrv
         {
             UpdateMachineSelection();
         }
+
+        // The machine combo lists the selected instance and selects it; with none it is emptied and disabled.
+        private void UpdateMachineSelection()
+        {
+            ctl1004.Items.Clear();
+            if (browseTree.SelectedNode == null)
+            {
+                WindowEnable.Disable(ctl1004);
+                return;
+            }
+            ctl1004.SelectedIndex = ctl1004.Items.Add(browseTree.SelectedNode.Text);
+            WindowEnable.Enable(ctl1004);
+        }
     }
 
     public partial class DManageJtSets : Form
@@ -348,6 +362,19 @@ namespace SARobotDrv
             newC = curC;
             // Shows both frames after they have been filled in.
             UpdateData(false);
+        }
+
+        // Fills the current frame from the robot's tool frame (inches, degrees).
+        private void LoadCurrentTCP()
+        {
+            Vector pos, rot;
+            KukaRobot.GetTCPInFlangeFrame(out pos, out rot);
+            curX = pos.x;
+            curY = pos.y;
+            curZ = pos.z;
+            curA = rot.x;
+            curB = rot.y;
+            curC = rot.z;
         }
 
         /// <summary>

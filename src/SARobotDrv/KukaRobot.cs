@@ -146,6 +146,26 @@ namespace SARobotDrv
         }
 
         /// <summary>
+        /// The tool frame from the last OnTCPInFlangeFrameUpdate: position in inches, angles in degrees.
+        /// </summary>
+        public static void GetTCPInFlangeFrame(out Vector pos, out Vector rot)
+        {
+            pos = new Vector { x = gFlangeX, y = gFlangeY, z = gFlangeZ };
+            rot = new Vector { x = gFlangeA, y = gFlangeB, z = gFlangeC };
+        }
+
+        /// <summary>
+        /// Throws ArgumentException when a component is NaN or infinite.
+        /// </summary>
+        private static void AssertValid(Vector v)
+        {
+            if (new[] { v.x, v.y, v.z }.Any(d => double.IsNaN(d) || double.IsInfinity(d)))
+            {
+                throw new ArgumentException("Vector component is not a finite number.");
+            }
+        }
+
+        /// <summary>
         /// Linear values arrive in millimetres and are stored in inches, e.g. 254 mm becomes 10 in;
         /// the angles are stored as given.
         /// </summary>
@@ -402,7 +422,11 @@ namespace SARobotDrv
                     pos.x * 25.4, pos.y * 25.4, pos.z * 25.4, // Position needs to be in millimeters instead of inches
                     rot.x, rot.y, rot.z,
                     gStatus, gTurn    // Use current turn, status settings
-                )) return false;
+                ))
+            {
+                bMotionInProgress = false;
+                return false;
+            }
 
             // Wait for motion of robot to complete, or for an E-stop
             if (!bMotionComplete)
@@ -448,8 +472,7 @@ namespace SARobotDrv
 
             if (!iInt.DoMultiLIN(numFrames))
             {
-                // bMotionInProgress stays true when the command is refused, so a later EStop still
-                // calls the controller.
+                this.bMotionInProgress = false;
                 return false;
             }
 
@@ -490,6 +513,7 @@ namespace SARobotDrv
 
             if (!iInt.DoSpline(numFrames))
             {
+                this.bMotionInProgress = false;
                 return false;
             }
 
@@ -531,6 +555,7 @@ namespace SARobotDrv
             // Reads indices 0 through 5, matching the fixed size of JointValues.
             if (!iInt.MoveJoints(jv[0], jv[1], jv[2], jv[3], jv[4], jv[5]))
             {
+                this.bMotionInProgress = false;
                 return false;
             }
 
