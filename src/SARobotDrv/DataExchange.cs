@@ -129,8 +129,9 @@ namespace SARobotDrv
         {
             Control item = Item<TextBox>(id);
             T parsed;
-            if (save && Validate(item, parse(item.Text, out parsed), message))
+            if (save)
             {
+                Validate(item, parse(item.Text, out parsed), message);
                 value = parsed;
             }
             else if (!create)
@@ -161,8 +162,8 @@ namespace SARobotDrv
             dialog.ClientSize = new Size(Math.Max(dialog.ClientSize.Width, ctl.Left + 150), Math.Max(dialog.ClientSize.Height, ctl.Bottom + 12));
         }
 
-        // Shows or clears the message at an item; on a failure, stops the exchange, else answers true.
-        private bool Validate(Control item, bool valid, string message)
+        // Shows or clears the message at an item; on a failure, stops the exchange.
+        private void Validate(Control item, bool valid, string message)
         {
             ErrorProvider provider = messages.GetValue(dialog, form => new ErrorProvider(form));
             // Left of the item, where the layout leaves room and no spin stands
@@ -172,7 +173,6 @@ namespace SARobotDrv
             {
                 throw new ValidationException();
             }
-            return true;
         }
 
         private class ValidationException : Exception
