@@ -238,11 +238,8 @@ namespace SARobotDrv
             1098, 1099, 1102, 1104, 1106, 1108
         };
 
-        /// <summary>
-        /// Sized to 24 to match valueIds; the two arrays must keep the same length or the loop
-        /// overruns values.
-        /// </summary>
-        private double[] values = new double[24];
+        // One value for each id in valueIds
+        private double[] values = new double[valueIds.Length];
 
         protected void DoDataExchange(DataExchange dx)
         {
