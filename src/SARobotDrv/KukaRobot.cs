@@ -22,12 +22,9 @@ namespace SARobotDrv
         /// </summary>
         IKukaInterface iInt;      // Interface to Kuka dll
 
-        // Current speed and acceleration settings (0 through 7)
+        // Current speed and acceleration settings (0 through 7). Each stored setting is an index
+        // into settingPcts and changes only after the controller call for it returns.
         private int nVelocity;
-        /// <summary>
-        /// Each stored setting is an index into settingPcts and changes only after the controller
-        /// call for it returns.
-        /// </summary>
         private int nAcceleration;
         private int nJtVelocity;
         private int nJtAcceleration;
@@ -44,12 +41,9 @@ namespace SARobotDrv
         /// </summary>
         private bool bMotionInProgress = false;
 
-        // Status flags that get accessed between threads
+        // Status flags that get accessed between threads. These flags are static and written from
+        // the event callbacks while drive methods poll them, so any instance shares one set.
         private static bool bPosUpdate = false;
-        /// <summary>
-        /// These flags are static and written from the event callbacks while drive methods poll
-        /// them, so any instance shares one set.
-        /// </summary>
         private static bool bJointsUpdate = false;
         private static bool bStatusUpdate = false;
         private static bool bMotionComplete = false;
@@ -140,9 +134,9 @@ namespace SARobotDrv
             gRobot=this;
         }
 
-        public void InstallInterface(IKukaInterface cdb)
+        public void InstallInterface(IKukaInterface kukaInterface)
         {
-          iInt = cdb;
+          iInt = kukaInterface;
         }
 
         /// <summary>
